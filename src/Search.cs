@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+
+#pragma warning disable 465
+
+namespace EasyFeed
+{
+    public class Search
+    {
+        Form1 frm = Form.ActiveForm as Form1;
+
+        public void SearchFeed()
+        {
+            if (frm.cmbSearch.ControlText == "..." || String.IsNullOrEmpty(frm.cmbSearch.ControlText))
+            {
+                MessageBox.Show("You have not entered a value to search for!","Error :",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+            }
+            else
+            {
+                frm.lstSearch.Items.Clear();
+
+                Int32 RowCount = 0;
+                Int32 FeedItemsFound;
+                FeedItemsFound = frm.listView1.Items.Count;
+                string SearchWord = frm.cmbSearch.ControlText;
+                
+                for (RowCount = 0; RowCount != FeedItemsFound; RowCount++)
+                {
+                    Int32 TitleMatch = -1;
+                    string TitleSearchText;
+                    if (frm.mnuSearchTitle.Checked == true)
+                    {
+                        TitleSearchText = frm.listView1.Items[RowCount].SubItems[1].Text;
+                        TitleMatch = TitleSearchText.IndexOf(SearchWord, 0);
+                    }
+
+                    string MessageSearchText = frm.listView1.Items[RowCount].SubItems[2].Text;
+                    Int32 SearchWordFound = MessageSearchText.IndexOf(SearchWord, 0);
+              
+                    if (SearchWordFound != -1 || TitleMatch != -1)
+                    {
+                        ListViewItem Item2 = frm.lstSearch.Items.Add("", 0);
+                        Item2.SubItems.Add(frm.Title);
+                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[1].Text);
+                            
+                        if (frm.mnuColorWord.Checked == true)
+                        {
+                            string FindWord = frm.listView1.Items[RowCount].SubItems[2].Text.Replace(SearchWord, " <span style=\"background-color: #FFFF00\">" + SearchWord + "</span> ");
+                            Item2.SubItems.Add(FindWord);
+                        }
+                        else
+                        {
+                            Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[2].Text);
+                        }
+
+                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[3].Text);
+                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[4].Text);
+                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[5].Text);
+                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[6].Text);
+                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[7].Text);
+                        Item2.SubItems.Add(frm.Link);
+                    }
+                }//For Loop
+
+                if (frm.mnuShowMessageBox.Checked == true)
+                {
+                    if (frm.lstSearch.Items.Count == 0)
+                    {
+                        MessageBox.Show("No feed items have matched your search.", "Search Finished :", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    }
+                    else
+                    {
+                        MessageBox.Show("The word : " + frm.cmbSearch.ControlText + " has been found in " + frm.lstSearch.Items.Count + " feed items, the details have been added to the search list on the left.", "Search Finished :", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                }
+            }
+        }
+
+        public void SaveOne(Int32 Num)
+        {
+            string Output = Application.StartupPath + "\\Files\\Output.htm";
+
+            if (File.Exists(Output))
+            {
+                File.Delete(Output);
+            }
+
+            using (StreamWriter outfile2 = new StreamWriter(Output))
+            {
+                outfile2.WriteLine("<html><link href=\"Styles/" + frm.cmbStyle.ControlText + ".css\" type=text/css rel=stylesheet /><body>");
+
+                outfile2.WriteLine("<p align=center><font face=Arial size=2><b>" + frm.lstSearch.Items[Num].SubItems[1].Text + "</b></p>");
+
+                outfile2.WriteLine("<br>");
+
+                outfile2.WriteLine("<p><b><a href=" + frm.lstSearch.Items[Num].SubItems[7].Text + " >" + frm.lstSearch.Items[Num].SubItems[2].Text + "</a></b><br>");
+
+
+                outfile2.WriteLine("<p>" + frm.lstSearch.Items[Num].SubItems[3].Text + "</p><br>");
+
+                outfile2.WriteLine("<span id=LineBlue1><p align=right>" + "Posted : " + frm.lstSearch.Items[Num].SubItems[5].Text + "</span></p>");
+
+                outfile2.WriteLine("<p align=right><font face=Arial size=1><i>" + "Page Created on : " + System.DateTime.Now + "</font></p>" + "</body></html>");
+
+                object URLb = (int)0;
+                object emp = "";
+                frm.WebBrowser1.Navigate(Output, ref URLb, ref emp, ref emp, ref emp);
+
+                outfile2.Close();
+            }
+        }
+    }
+}
