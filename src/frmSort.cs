@@ -1,0 +1,7 @@
+namespace EasyFeed
+{
+	// PLACEHOLDER: replaced by the real form
+	public class frmSort : System.Windows.Forms.Form
+	{
+	}
+}
