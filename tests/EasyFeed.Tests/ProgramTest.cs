@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EasyFeed.Tests
+{
+	/// Under Mono, Application.StartupPath is the folder of the process's first argument, which for
+	/// dotnet test is the test host's. So each test's body runs in a mono process of its own, started
+	/// from this folder, where EasyFeed.exe and its Files folder lie; the main window is opened there
+	/// as Form1.Main opens it, and the body drives it from the test thread.
+	public abstract class ProgramTest
+	{
+		static bool child;
+		protected Form1 frm;
+		protected static readonly string Files = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files");
+		protected static readonly string General = Path.Combine(Files, "Groups", "General");
+		static HttpListener server;
+		static readonly Dictionary<string, string> pages = new Dictionary<string, string>();
+
+		static int Main(string[] args)
+		{
+			child = true;
+			try
+			{
+				Type type = Type.GetType(args[0]);
+				type.GetMethod(args[1]).Invoke(Activator.CreateInstance(type), null);
+				return 0;
+			}
+			catch (TargetInvocationException e)
+			{
+				Console.Error.WriteLine(e.InnerException);
+				return 1;
+			}
+		}
+
+		protected void Run(Action body, [CallerMemberName] string name = "")
+		{
+			if (!child)
+			{
+				ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EasyFeed.Tests.exe") + "\" " + GetType().FullName + " " + name);
+				start.UseShellExecute = false;
+				start.RedirectStandardError = true;
+				start.EnvironmentVariables["MONO_IOMAP"] = "all";
+				using (Process p = Process.Start(start))
+				{
+					string errors = p.StandardError.ReadToEnd();
+					Assert.True(p.WaitForExit(120000), "timed out");
+					Assert.True(p.ExitCode == 0, errors);
+				}
+				return;
+			}
+			if (Directory.Exists(Path.Combine(Files, "Groups")))
+				Directory.Delete(Path.Combine(Files, "Groups"), true);
+			if (Directory.Exists(Path.Combine(Files, "Trash")))
+				Directory.Delete(Path.Combine(Files, "Trash"), true);
+			Directory.CreateDirectory(General);
+			Directory.CreateDirectory(Path.Combine(Files, "Trash"));
+			Setup();
+
+			ManualResetEvent shown = new ManualResetEvent(false);
+			Thread ui = new Thread(() =>
+			{
+				frm = new Form1();
+				frm.Activated += delegate { shown.Set(); };
+				Application.Run(frm);
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.Start();
+			Assert.True(shown.WaitOne(30000), "the main window did not open");
+			try
+			{
+				body();
+			}
+			finally
+			{
+				frm.BeginInvoke(new MethodInvoker(Application.Exit));
+				ui.Join(10000);
+			}
+		}
+
+		/// Files that must be there before the main window opens.
+		protected virtual void Setup()
+		{
+		}
+
+		protected T Ui<T>(Func<T> f)
+		{
+			return (T)frm.Invoke(f);
+		}
+
+		protected void Ui(Action a)
+		{
+			frm.Invoke(a);
+		}
+
+		/// Clicks what a user clicks: a menu path by the items' texts, a toolbar button by its text or
+		/// tooltip, or one that has neither by its field. It returns once the click has been handled
+		/// or has opened a modal window.
+		protected void Click(params string[] path)
+		{
+			ToolStripItem item = Ui(() =>
+			{
+				FieldInfo field = typeof(Form1).GetField(path[0], BindingFlags.NonPublic | BindingFlags.Instance);
+				if (field != null)
+					return (ToolStripItem)field.FieldType.GetProperty("Item", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(field.GetValue(frm));
+				return Find(Strips(frm).SelectMany(s => s.Items.Cast<ToolStripItem>()), path, 0);
+			});
+			frm.BeginInvoke(new MethodInvoker(item.PerformClick));
+			Ui(() => { });
+		}
+
+		/// Clicks or double-clicks a row of a list, as a user does.
+		protected void Pick(ListView list, int row, bool twice = false)
+		{
+			frm.BeginInvoke(new MethodInvoker(() =>
+			{
+				list.Items[row].Selected = true;
+				list.Items[row].Focused = true;
+				typeof(Control).GetMethod(twice ? "OnDoubleClick" : "OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+			}));
+			Ui(() => { });
+		}
+
+		/// The same, on another open window of the program.
+		protected void Click<T>(string button) where T : Form
+		{
+			Form f = Wait<T>();
+			frm.BeginInvoke(new MethodInvoker(() => f.Controls.Find(button, true).OfType<Button>().Single().PerformClick()));
+			Ui(() => { });
+		}
+
+		static IEnumerable<ToolStrip> Strips(Control c)
+		{
+			foreach (Control child in c.Controls)
+			{
+				if (child is ToolStrip)
+					yield return (ToolStrip)child;
+				foreach (ToolStrip s in Strips(child))
+					yield return s;
+			}
+		}
+
+		static ToolStripItem Find(IEnumerable<ToolStripItem> items, string[] path, int at)
+		{
+			ToolStripItem item = items.First(i => i.Available && (i.Text.Replace("&", "") == path[at] || i.ToolTipText == path[at]));
+			return at == path.Length - 1 ? item : Find(((ToolStripDropDownItem)item).DropDownItems.Cast<ToolStripItem>(), path, at + 1);
+		}
+
+		/// Waits for an open window of type T.
+		protected T Wait<T>() where T : Form
+		{
+			T f = null;
+			Until(() => (f = Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault())) != null, typeof(T).Name);
+			return f;
+		}
+
+		/// Waits for a message box, answers it and gives its text.
+		protected string Answer(DialogResult answer = DialogResult.OK)
+		{
+			Form box = null;
+			Until(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null, "message box");
+			return Ui(() =>
+			{
+				string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+				box.DialogResult = answer;
+				return text;
+			});
+		}
+
+		protected void Until(Func<bool> done, string what)
+		{
+			for (int i = 0; !done(); i++)
+			{
+				Assert.True(i < 300, "waited in vain for " + what);
+				Thread.Sleep(50);
+			}
+		}
+
+		/// Serves text from 127.0.0.1 and gives its address.
+		protected static string Serve(string path, string text)
+		{
+			if (server == null)
+			{
+				server = new HttpListener();
+				int port = 8400 + Process.GetCurrentProcess().Id % 1000;
+				server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+				server.Start();
+				new Thread(() =>
+				{
+					while (true)
+					{
+						HttpListenerContext c = server.GetContext();
+						string page;
+						lock (pages)
+							pages.TryGetValue(c.Request.Url.AbsolutePath, out page);
+						c.Response.StatusCode = page == null ? 404 : 200;
+						byte[] data = Encoding.UTF8.GetBytes(page ?? "");
+						c.Response.OutputStream.Write(data, 0, data.Length);
+						c.Response.Close();
+					}
+				}) { IsBackground = true }.Start();
+			}
+			lock (pages)
+				pages[path] = text;
+			return server.Prefixes.First() + path.TrimStart('/');
+		}
+
+		/// An RSS 2.0 feed with the given item titles, newest first.
+		protected static string Rss(string title, params string[] items)
+		{
+			return "<?xml version=\"1.0\"?><rss version=\"2.0\"><channel><title>" + title + "</title><link>http://127.0.0.1/</link><description>About " + title + "</description><language>en</language>"
+				+ string.Concat(items.Select(i => "<item><title>" + i + "</title><link>http://127.0.0.1/" + i.Replace(' ', '-') + "</link><description>Text of " + i + "</description><pubDate>Mon, 01 Jan 2024 00:00:00 GMT</pubDate></item>"))
+				+ "</channel></rss>";
+		}
+
+		/// Writes a feed's .DAT file in the group, as the program writes it, and gives its path.
+		protected static string Dat(string group, string feed, string title, params string[] items)
+		{
+			string path = Path.Combine(Files, "Groups", group, title + ".DAT");
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			File.WriteAllLines(path, new[] { feed + "%" + title + "%About " + title + "%http://127.0.0.1/%%%%en" }
+				.Concat(items.Select(i => i + "%Text of " + i + "%01/01/2024 00:00:00%Mon, 01 Jan 2024%%http://127.0.0.1/" + i.Replace(' ', '-') + "%0")));
+			return path;
+		}
+
+		/// Opens a feed as a user does: clicks it in the tree.
+		protected void Open(string title)
+		{
+			Ui(() => frm.treeView1.SelectedNode = frm.treeView1.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == title));
+		}
+
+		protected string[] Titles()
+		{
+			return Ui(() => frm.listView1.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+		}
+	}
+}
