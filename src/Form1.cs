@@ -2117,7 +2117,7 @@ namespace EasyFeed
 			}
 		}
 
-        private static string HtmlText(string text)
+        internal static string HtmlText(string text)
 		{
 			return WebUtility.HtmlEncode(text).Replace("&amp;permil; ", "&permil; ");
 		}
@@ -2486,12 +2486,6 @@ namespace EasyFeed
 					//Complete the code needed to now update the listView1
 					//create a ListViewItem
 				FillNew();	
-					//Research the Items
-				if (mnuReSearch.Checked)
-				{
-					Search R = new Search();
-					R.SearchFeed();
-				}			
             }
             catch (Exception f)
             {
@@ -2555,6 +2549,12 @@ namespace EasyFeed
 			}
 			SaveFile();
 			SaveOutput();
+				//Research the Items, before a message box can take the focus from this window
+			if (mnuReSearch.Checked)
+			{
+				Search R = new Search();
+				R.SearchFeed();
+			}
 			if (NewCount != 0)
 			{		//we have to create a new instance of the settings form, so that the settings can be accessed at any time with no error.
 				//get the save value and check it for new, and if so read it. 

@@ -124,6 +124,7 @@ namespace TD.SandBar
 		protected ToolbarItemBase(ToolStripItem item)
 		{
 			Item = item;
+			Item.AutoToolTip = false;
 			Padding = new Padding();
 			separator.Available = false;
 			ShowImage();

@@ -23,6 +23,8 @@ namespace EasyFeed.Tests
 	{
 		static bool child;
 		protected Form1 frm;
+		protected Thread ui;
+		Exception failure;
 		protected static readonly string Files = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files");
 		protected static readonly string General = Path.Combine(Files, "Groups", "General");
 		static HttpListener server;
@@ -48,10 +50,15 @@ namespace EasyFeed.Tests
 		{
 			if (!child)
 			{
-				ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EasyFeed.Tests.exe") + "\" " + GetType().FullName + " " + name);
+				ProcessStartInfo start = new ProcessStartInfo("mono", "--debug \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EasyFeed.Tests.exe") + "\" " + GetType().FullName + " " + name);
 				start.UseShellExecute = false;
 				start.RedirectStandardError = true;
 				start.EnvironmentVariables["MONO_IOMAP"] = "all";
+				// This machine has no sound card: the new-items sound goes to ALSA's null device.
+				string home = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "home");
+				Directory.CreateDirectory(home);
+				File.WriteAllText(Path.Combine(home, ".asoundrc"), "pcm.!default { type null }\n");
+				start.EnvironmentVariables["HOME"] = home;
 				using (Process p = Process.Start(start))
 				{
 					string errors = p.StandardError.ReadToEnd();
@@ -69,8 +76,9 @@ namespace EasyFeed.Tests
 			Setup();
 
 			ManualResetEvent shown = new ManualResetEvent(false);
-			Thread ui = new Thread(() =>
+			ui = new Thread(() =>
 			{
+				Application.ThreadException += (sender, e) => failure = e.Exception;
 				frm = new Form1();
 				frm.Activated += delegate { shown.Set(); };
 				Application.Run(frm);
@@ -84,9 +92,12 @@ namespace EasyFeed.Tests
 			}
 			finally
 			{
-				frm.BeginInvoke(new MethodInvoker(Application.Exit));
+				if (ui.IsAlive)
+					frm.BeginInvoke(new MethodInvoker(Application.Exit));
 				ui.Join(10000);
 			}
+			if (failure != null)
+				throw new InvalidOperationException("the program failed", failure);
 		}
 
 		/// Files that must be there before the main window opens.
@@ -96,12 +107,14 @@ namespace EasyFeed.Tests
 
 		protected T Ui<T>(Func<T> f)
 		{
+			if (failure != null)
+				throw new InvalidOperationException("the program failed", failure);
 			return (T)frm.Invoke(f);
 		}
 
 		protected void Ui(Action a)
 		{
-			frm.Invoke(a);
+			Ui(() => { a(); return 0; });
 		}
 
 		/// Clicks what a user clicks: a menu path by the items' texts, a toolbar button by its text or
@@ -109,35 +122,36 @@ namespace EasyFeed.Tests
 		/// or has opened a modal window.
 		protected void Click(params string[] path)
 		{
-			ToolStripItem item = Ui(() =>
+			Later(Item(path).PerformClick);
+		}
+
+		protected ToolStripItem Item(params string[] path)
+		{
+			return Ui(() =>
 			{
-				FieldInfo field = typeof(Form1).GetField(path[0], BindingFlags.NonPublic | BindingFlags.Instance);
+				FieldInfo field = typeof(Form1).GetField(path[0], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 				if (field != null)
 					return (ToolStripItem)field.FieldType.GetProperty("Item", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(field.GetValue(frm));
 				return Find(Strips(frm).SelectMany(s => s.Items.Cast<ToolStripItem>()), path, 0);
 			});
-			frm.BeginInvoke(new MethodInvoker(item.PerformClick));
-			Ui(() => { });
 		}
 
 		/// Clicks or double-clicks a row of a list, as a user does.
 		protected void Pick(ListView list, int row, bool twice = false)
 		{
-			frm.BeginInvoke(new MethodInvoker(() =>
+			Later(() =>
 			{
 				list.Items[row].Selected = true;
 				list.Items[row].Focused = true;
 				typeof(Control).GetMethod(twice ? "OnDoubleClick" : "OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
-			}));
-			Ui(() => { });
+			});
 		}
 
 		/// The same, on another open window of the program.
 		protected void Click<T>(string button) where T : Form
 		{
 			Form f = Wait<T>();
-			frm.BeginInvoke(new MethodInvoker(() => f.Controls.Find(button, true).OfType<Button>().Single().PerformClick()));
-			Ui(() => { });
+			Later(f.Controls.Find(button, true).OfType<Button>().Single().PerformClick);
 		}
 
 		static IEnumerable<ToolStrip> Strips(Control c)
@@ -153,8 +167,26 @@ namespace EasyFeed.Tests
 
 		static ToolStripItem Find(IEnumerable<ToolStripItem> items, string[] path, int at)
 		{
-			ToolStripItem item = items.First(i => i.Available && (i.Text.Replace("&", "") == path[at] || i.ToolTipText == path[at]));
+			ToolStripItem item = items.First(i => i.Available && ((i.Text ?? "").Replace("&", "") == path[at] || i.ToolTipText == path[at]));
 			return at == path.Length - 1 ? item : Find(((ToolStripDropDownItem)item).DropDownItems.Cast<ToolStripItem>(), path, at + 1);
+		}
+
+		/// Runs a user's action on the window's thread; it returns once the action is done or has
+		/// opened a modal window.
+		void Later(Action a)
+		{
+			frm.BeginInvoke(new MethodInvoker(() =>
+			{
+				try
+				{
+					a();
+				}
+				catch (Exception e)
+				{
+					failure = e;
+				}
+			}));
+			Ui(() => { });
 		}
 
 		/// Waits for an open window of type T.
@@ -170,19 +202,20 @@ namespace EasyFeed.Tests
 		{
 			Form box = null;
 			Until(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null, "message box");
-			return Ui(() =>
+			string text = Ui(() =>
 			{
-				string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 				box.DialogResult = answer;
-				return text;
+				return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 			});
+			Until(() => Ui(() => Form.ActiveForm != null && Form.ActiveForm != box), "the window under the box");
+			return text;
 		}
 
 		protected void Until(Func<bool> done, string what)
 		{
 			for (int i = 0; !done(); i++)
 			{
-				Assert.True(i < 300, "waited in vain for " + what);
+				Assert.True(i < 300, "waited in vain for " + what + " DBG forms=" + string.Join(",", Ui(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text))) + " active=" + Ui(() => Form.ActiveForm) + " failure=" + failure);
 				Thread.Sleep(50);
 			}
 		}
@@ -237,6 +270,7 @@ namespace EasyFeed.Tests
 		/// Opens a feed as a user does: clicks it in the tree.
 		protected void Open(string title)
 		{
+			Ui(() => frm.LoadFiles());
 			Ui(() => frm.treeView1.SelectedNode = frm.treeView1.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == title));
 		}
 
