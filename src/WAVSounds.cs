@@ -7,9 +7,9 @@ namespace EasyFeed
 	public class WAVSounds
 	{
 		/// <summary>
-		/// The flags as winmm has them: SND_ASYNC returns at once, SND_SYNC waits for the end.
+		/// The flag as winmm has it: with SND_ASYNC, Play returns at once, without it Play waits
+		/// for the end.
 		/// </summary>
-		public int SND_SYNC=0x0000;
 		public int SND_ASYNC=0x0001;
 
 		public void Play(string file, int flags)

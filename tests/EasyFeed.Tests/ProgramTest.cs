@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
@@ -37,13 +38,14 @@ namespace EasyFeed.Tests
 			{
 				Type type = Type.GetType(args[0]);
 				type.GetMethod(args[1]).Invoke(Activator.CreateInstance(type), null);
-				return 0;
 			}
 			catch (TargetInvocationException e)
 			{
 				Console.Error.WriteLine(e.InnerException);
-				return 1;
+				Environment.Exit(1);
 			}
+			Environment.Exit(0);
+			return 0;
 		}
 
 		protected void Run(Action body, [CallerMemberName] string name = "")
@@ -61,9 +63,13 @@ namespace EasyFeed.Tests
 				start.EnvironmentVariables["HOME"] = home;
 				using (Process p = Process.Start(start))
 				{
-					string errors = p.StandardError.ReadToEnd();
-					Assert.True(p.WaitForExit(120000), "timed out");
-					Assert.True(p.ExitCode == 0, errors);
+					StringBuilder errors = new StringBuilder();
+					p.ErrorDataReceived += (sender, e) => errors.AppendLine(e.Data);
+					p.BeginErrorReadLine();
+					if (!p.WaitForExit(120000))
+						p.Kill();
+					p.WaitForExit();
+					Assert.True(p.ExitCode == 0, errors.ToString());
 				}
 				return;
 			}
@@ -71,6 +77,7 @@ namespace EasyFeed.Tests
 				Directory.Delete(Path.Combine(Files, "Groups"), true);
 			if (Directory.Exists(Path.Combine(Files, "Trash")))
 				Directory.Delete(Path.Combine(Files, "Trash"), true);
+			File.Delete(Path.Combine(Files, "Options.dat"));
 			Directory.CreateDirectory(General);
 			Directory.CreateDirectory(Path.Combine(Files, "Trash"));
 			Setup();
@@ -84,6 +91,7 @@ namespace EasyFeed.Tests
 				Application.Run(frm);
 			});
 			ui.SetApartmentState(ApartmentState.STA);
+			ui.IsBackground = true;
 			ui.Start();
 			Assert.True(shown.WaitOne(30000), "the main window did not open");
 			try
@@ -122,6 +130,11 @@ namespace EasyFeed.Tests
 		/// or has opened a modal window.
 		protected void Click(params string[] path)
 		{
+			if (Ui(() => Form.ActiveForm) != frm)
+			{
+				Ui(() => frm.Activate());
+				Until(() => Ui(() => Form.ActiveForm) == frm, "the main window to come forward");
+			}
 			Later(Item(path).PerformClick);
 		}
 
@@ -189,6 +202,21 @@ namespace EasyFeed.Tests
 			Ui(() => { });
 		}
 
+		/// A control of another window, by its name.
+		protected T Control<T>(Form f, string name) where T : Control
+		{
+			return Ui(() => (T)f.Controls.Find(name, true).Single());
+		}
+
+		/// Waits for the open or save file dialog and chooses the file there.
+		protected void Choose(string file)
+		{
+			Form dialog = null;
+			Until(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Label>().Any(l => l.Text == "File name:")))) != null, "the file dialog");
+			Ui(() => dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file);
+			Later(dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick);
+		}
+
 		/// Waits for an open window of type T.
 		protected T Wait<T>() where T : Form
 		{
@@ -226,7 +254,10 @@ namespace EasyFeed.Tests
 			if (server == null)
 			{
 				server = new HttpListener();
-				int port = 8400 + Process.GetCurrentProcess().Id % 1000;
+				TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+				free.Start();
+				int port = ((IPEndPoint)free.LocalEndpoint).Port;
+				free.Stop();
 				server.Prefixes.Add("http://127.0.0.1:" + port + "/");
 				server.Start();
 				new Thread(() =>
