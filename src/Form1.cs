@@ -2813,6 +2813,12 @@ namespace EasyFeed
 			System.Diagnostics.Process p;
 			p=new System.Diagnostics.Process();
 			p.StartInfo.FileName= strFilePath;
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{		//Mono can't hand a file to the system's handler itself, xdg-open does
+				p.StartInfo.FileName = "xdg-open";
+				p.StartInfo.Arguments = "\"" + strFilePath.Replace('\\', '/') + "\"";
+				p.StartInfo.UseShellExecute = false;
+			}
 			p.Start();
 		}
         /// Review menuItems

@@ -232,6 +232,9 @@ namespace EasyFeed.Tests
 				Ui(() => frm.cmbStyle.ControlText = "Red");
 				Click("Refresh the complete feed");
 				Assert.Contains("Styles/Red.css", Output);
+				Click("Browse", "View In External Browser");
+				Until(() => File.Exists(Path.Combine(Home, "opened")), "the page in the system's browser");
+				Assert.Equal(Path.Combine(Files, "Output.htm"), File.ReadAllText(Path.Combine(Home, "opened")).Trim());
 
 				ToolStripMenuItem popups = (ToolStripMenuItem)Item("Brower Options", "Block Popups?");
 				Click("Brower Options", "Block Popups?");

@@ -28,6 +28,7 @@ namespace EasyFeed.Tests
 		Exception failure;
 		protected static readonly string Files = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files");
 		protected static readonly string General = Path.Combine(Files, "Groups", "General");
+		protected static readonly string Home = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "home");
 		static HttpListener server;
 		static readonly Dictionary<string, string> pages = new Dictionary<string, string>();
 
@@ -56,11 +57,14 @@ namespace EasyFeed.Tests
 				start.UseShellExecute = false;
 				start.RedirectStandardError = true;
 				start.EnvironmentVariables["MONO_IOMAP"] = "all";
-				// This machine has no sound card: the new-items sound goes to ALSA's null device.
-				string home = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "home");
-				Directory.CreateDirectory(home);
-				File.WriteAllText(Path.Combine(home, ".asoundrc"), "pcm.!default { type null }\n");
-				start.EnvironmentVariables["HOME"] = home;
+				// This machine has no sound card: the new-items sound goes to ALSA's null device. The
+				// system's handler for pages, xdg-open, notes the file it is given in Home/opened.
+				Directory.CreateDirectory(Path.Combine(Home, "bin"));
+				File.WriteAllText(Path.Combine(Home, ".asoundrc"), "pcm.!default { type null }\n");
+				File.WriteAllText(Path.Combine(Home, "bin", "xdg-open"), "#!/bin/sh\necho \"$1\" > \"$HOME/opened\"\n");
+				Process.Start("chmod", "+x \"" + Path.Combine(Home, "bin", "xdg-open") + "\"").WaitForExit();
+				start.EnvironmentVariables["HOME"] = Home;
+				start.EnvironmentVariables["PATH"] = Path.Combine(Home, "bin") + ":" + start.EnvironmentVariables["PATH"];
 				using (Process p = Process.Start(start))
 				{
 					StringBuilder errors = new StringBuilder();
@@ -78,6 +82,7 @@ namespace EasyFeed.Tests
 			if (Directory.Exists(Path.Combine(Files, "Trash")))
 				Directory.Delete(Path.Combine(Files, "Trash"), true);
 			File.Delete(Path.Combine(Files, "Options.dat"));
+			File.Delete(Path.Combine(Home, "opened"));
 			Directory.CreateDirectory(General);
 			Directory.CreateDirectory(Path.Combine(Files, "Trash"));
 			Setup();
@@ -243,7 +248,7 @@ namespace EasyFeed.Tests
 		{
 			for (int i = 0; !done(); i++)
 			{
-				Assert.True(i < 300, "waited in vain for " + what + " DBG forms=" + string.Join(",", Ui(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text))) + " active=" + Ui(() => Form.ActiveForm) + " failure=" + failure);
+				Assert.True(i < 300, "waited in vain for " + what + "; open: " + string.Join(",", Ui(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text))) + "; active: " + Ui(() => Form.ActiveForm));
 				Thread.Sleep(50);
 			}
 		}
