@@ -82,12 +82,20 @@ namespace EasyFeed.Tests
 				Ui(() => Control<TextBox>(groups, "txtGroup").Text = "Tech");
 				Click<frmGroup>("cmdAdd");
 				Assert.Contains("Tech", Ui(() => frm.cmbGroup.Items.Cast<string>().ToArray()));
+				Ui(() => Control<TextBox>(groups, "txtGroup").Text = "Tech");
+				Click<frmGroup>("cmdAdd");
+				Assert.Equal("The group : Tech already exists!", Answer());
 
+				Dat("Tech", "http://127.0.0.1:1/old.rss", "Daily", "Old");
 				Click("Edit", "Move/Sort Feed");
 				frmSort sort = Wait<frmSort>();
 				Ui(() => Control<ListBox>(sort, "lstFeeds").SelectedItem = "Daily");
 				Ui(() => Control<ComboBox>(sort, "cmbTarget").SelectedItem = "Tech");
 				Click<frmSort>("cmdMove");
+				Answer(DialogResult.No);
+				Assert.Equal(new[] { "Daily.DAT" }, Feeds("General"));
+				Click<frmSort>("cmdMove");
+				Answer(DialogResult.Yes);
 				Assert.Empty(Feeds("General"));
 				Assert.Equal(0, Ui(() => frm.treeView1.Nodes[1].Nodes.Count));
 				Ui(() => frm.cmbGroup.ControlText = "Tech");
