@@ -36,6 +36,13 @@ namespace EasyFeed.Tests
 				Ui(() => frm.cmbGroup.ControlText = "Tech");
 				Ui(() => frm.treeView1.SelectedNode = frm.treeView1.Nodes[0]);
 				Assert.Equal("Tech(Gadgets)", Tree()[1]);
+
+				Dat("News", "http://127.0.0.1:1/none.rss", "Headlines", "One");
+				Click("buttonItem8");
+				Assert.Contains("News", Ui(() => frm.cmbGroup.Items.Cast<string>().ToArray()));
+				Ui(() => frm.cmbGroup.ControlText = "News");
+				Click("buttonItem9");
+				Assert.Equal("News(Headlines)", Tree()[1]);
 			});
 		}
 
