@@ -131,13 +131,21 @@ namespace EasyFeed
 
 		private void frmNew_Load(object sender, System.EventArgs e)
 		{
-			// Each subfolder of Files\Groups is one group, the main window's group is the default
+			FillGroups(this.cmbGroup,frm);
+		}
+
+		/// <summary>
+		/// Each subfolder of Files\Groups is one group, the main window's group is the default.
+		/// frmOPML fills its group box through here too.
+		/// </summary>
+		public static void FillGroups(System.Windows.Forms.ComboBox Groups,Form1 frm)
+		{
 			System.IO.DirectoryInfo f = new System.IO.DirectoryInfo(System.Windows.Forms.Application.StartupPath +"\\Files\\Groups\\");
 			foreach (System.IO.DirectoryInfo d in f.GetDirectories()) 
 			{
-				this.cmbGroup.Items.Add(d.Name);
+				Groups.Items.Add(d.Name);
 			}
-			this.cmbGroup.Text=frm.cmbGroup.ControlText;
+			Groups.Text=frm.cmbGroup.ControlText;
 		}
 
 		/// <summary>

@@ -156,13 +156,7 @@ namespace EasyFeed
 
 		private void frmOPML_Load(object sender, System.EventArgs e)
 		{
-			// Each subfolder of Files\Groups is one group, the main window's group is the default
-			System.IO.DirectoryInfo f = new System.IO.DirectoryInfo(System.Windows.Forms.Application.StartupPath +"\\Files\\Groups\\");
-			foreach (System.IO.DirectoryInfo d in f.GetDirectories()) 
-			{
-				this.cmbGroup.Items.Add(d.Name);
-			}
-			this.cmbGroup.Text=frm.cmbGroup.ControlText;
+			frmNew.FillGroups(this.cmbGroup,frm);
 		}
 
 		private void cmdOpen_Click(object sender, System.EventArgs e)
