@@ -161,6 +161,11 @@ namespace EasyFeed
 				return;
 			}
 			string Group=this.lstGroups.Text;
+			if(Group=="General") {
+				// The program starts on the default group, so it stays
+				System.Windows.Forms.MessageBox.Show("The group : General is the default group and can't be deleted!","Error :",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Warning);
+				return;
+			}
 			if(System.Windows.Forms.MessageBox.Show("Are you sure you want to delete the below group and move its feeds to the 'Trash Can'? : \r\n\r\n"+Group,"Delete Group :",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question)==System.Windows.Forms.DialogResult.Yes) {
 				// Move the feeds to the trash as Form1.DeleteFeed does, then remove the empty folder
 				System.IO.DirectoryInfo f = new System.IO.DirectoryInfo(System.Windows.Forms.Application.StartupPath +"\\Files\\Groups\\"+Group);

@@ -102,6 +102,10 @@ namespace EasyFeed.Tests
 				Open("Daily");
 				Assert.Equal(new[] { "Second", "First" }, Titles());
 
+				Ui(() => Control<ListBox>(groups, "lstGroups").SelectedItem = "General");
+				Click<frmGroup>("cmdDelete");
+				Assert.Contains("can't be deleted", Answer());
+				Assert.True(Directory.Exists(General));
 				Ui(() => Control<ListBox>(groups, "lstGroups").SelectedItem = "Tech");
 				Click<frmGroup>("cmdDelete");
 				Answer(DialogResult.Yes);
