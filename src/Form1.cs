@@ -2549,10 +2549,10 @@ namespace EasyFeed
 			}
 			SaveFile();
 			SaveOutput();
-				//Research the Items, before a message box can take the focus from this window
+				//Research the Items on this window, also while it is hidden in the tray
 			if (mnuReSearch.Checked)
 			{
-				Search R = new Search();
+				Search R = new Search(this);
 				R.SearchFeed();
 			}
 			if (NewCount != 0)

@@ -11,6 +11,16 @@ namespace EasyFeed
     {
         Form1 frm = Form.ActiveForm as Form1;
 
+        public Search()
+        {
+        }
+
+        // On the given window, which may be hidden in the tray and so not the active one
+        public Search(Form1 Window)
+        {
+            frm = Window;
+        }
+
         public void SearchFeed()
         {
             if (frm.cmbSearch.ControlText == "..." || String.IsNullOrEmpty(frm.cmbSearch.ControlText))

@@ -270,9 +270,18 @@ namespace EasyFeed.Tests
 		{
 			Run(() =>
 			{
+				Serve("/daily.rss", Rss("Daily", "Third", "Second", "First"));
+				Open("Daily");
+				Click("mnuReSearch");
+				Ui(() => frm.cmbSearch.ControlText = "Third");
 				Click("Minimize to tray");
 				Assert.False(Ui(() => frm.Visible));
 				Assert.True(Ui(() => frm.nIcon.Visible));
+				Assert.NotNull(Ui(() => frm.nIcon.Icon));
+				Later(frm.contextMenu1.MenuItems[2].PerformClick);
+				Assert.Contains("has been found in 1 feed items", Answer());
+				Assert.Contains("There are 1 new feed items", Answer());
+				Assert.Equal(1, Ui(() => frm.lstSearch.Items.Count));
 				Assert.Equal("Daily", Ui(() => frm.contextMenu1.MenuItems[3].MenuItems[0].Text));
 				Ui(() => frm.contextMenu1.MenuItems[0].PerformClick());
 				Assert.True(Ui(() => frm.Visible));

@@ -191,7 +191,7 @@ namespace EasyFeed.Tests
 
 		/// Runs a user's action on the window's thread; it returns once the action is done or has
 		/// opened a modal window.
-		void Later(Action a)
+		protected void Later(Action a)
 		{
 			frm.BeginInvoke(new MethodInvoker(() =>
 			{
@@ -240,7 +240,7 @@ namespace EasyFeed.Tests
 				box.DialogResult = answer;
 				return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
 			});
-			Until(() => Ui(() => Form.ActiveForm != null && Form.ActiveForm != box), "the window under the box");
+			Until(() => Ui(() => Form.ActiveForm != box && (Form.ActiveForm != null || !frm.Visible)), "the window under the box");
 			return text;
 		}
 
