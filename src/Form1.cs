@@ -2002,11 +2002,11 @@ namespace EasyFeed
         public void SaveFile()
 		{
 			string TitleConv;
-			TitleConv = Title.Replace("|","-");
+			TitleConv = frmNew.Clean(Title).Replace("|","-");
 			string TitleConv2;
 			TitleConv2 = TitleConv.Replace(@"\","-");
 			string TitleName;	
-			TitleName = TitleConv2.Replace(":","-");
+			TitleName = TitleConv2.Replace(":","-").Replace("/","-");
 
 			string strFilePath = Application.StartupPath + @"\Files\Groups\" + cmbGroup.ControlText + @"\" + TitleName + ".DAT";
             if (File.Exists(strFilePath))
@@ -2015,13 +2015,13 @@ namespace EasyFeed
 			try 
 			{	
 				sw.Write(Feed + "%");
-				sw.Write(Title + "%");
-                sw.Write(Description + "%");
-				sw.Write(Link + "%");
-				sw.Write(Pub + "%");
-				sw.Write(Author + "%");
+				sw.Write(frmNew.Clean(Title) + "%");
+                sw.Write(frmNew.Clean(Description) + "%");
+				sw.Write(frmNew.Clean(Link) + "%");
+				sw.Write(frmNew.Clean(Pub) + "%");
+				sw.Write(frmNew.Clean(Author) + "%");
 				sw.Write(Read + "%");
-                sw.WriteLine(Language);
+                sw.WriteLine(frmNew.Clean(Language));
 
 				for(int i=0; i != listView1.Items.Count; i++)
 				{
@@ -2029,7 +2029,7 @@ namespace EasyFeed
                     string strDescriptionConv;
 
 					strTitleConv = listView1.Items[i].SubItems[1].Text;
-                    strDescriptionConv = strTitleConv.Replace("%","&permil; ");
+                    strDescriptionConv = frmNew.Clean(strTitleConv);
 					sw.Write(strDescriptionConv + "%");
 
 					strTitleConv = listView1.Items[i].SubItems[2].Text;
@@ -2043,9 +2043,9 @@ namespace EasyFeed
                     sw.Write(strDescriptionTidy + "%");
 
 					sw.Write(listView1.Items[i].SubItems[3].Text + "%");
-					sw.Write(listView1.Items[i].SubItems[4].Text + "%");
-					sw.Write(listView1.Items[i].SubItems[5].Text + "%");
-					sw.Write(listView1.Items[i].SubItems[6].Text + "%");
+					sw.Write(frmNew.Clean(listView1.Items[i].SubItems[4].Text) + "%");
+					sw.Write(frmNew.Clean(listView1.Items[i].SubItems[5].Text) + "%");
+					sw.Write(frmNew.Clean(listView1.Items[i].SubItems[6].Text) + "%");
 					sw.WriteLine(listView1.Items[i].SubItems[7].Text);
 				}	
 				sw.Close();
@@ -2081,15 +2081,15 @@ namespace EasyFeed
 				for(int i=0; i != listView1.Items.Count; i++)
 				{
 					sw.WriteLine("<p><b><a href=\"" + HtmlText(listView1.Items[i].SubItems[6].Text) + "\" >" + HtmlText(listView1.Items[i].SubItems[1].Text) + "</a></b><br>");
-					sw.WriteLine("<p>" + listView1.Items[i].SubItems[2].Text + "</p>");
+					sw.WriteLine("<p>" + HtmlText(listView1.Items[i].SubItems[2].Text) + "</p>");
 					sw.WriteLine("<span id=LineBlue1><p align=right>Posted : " + HtmlText(listView1.Items[i].SubItems[4].Text) + "</span></p>");
 				}
 					sw.WriteLine(@"<p align=right><font face=Arial size=1><i>Page Created on : " + DateTime.Now + "</div></body></html>");
+				sw.Close();
 
                 object url = 0;
                 object o = "";
                 this.WebBrowser1.Navigate(strFilePath, ref url, ref o, ref o, ref o);
-				sw.Close();
 			}
 		}
 
@@ -2106,14 +2106,14 @@ namespace EasyFeed
 				sw.WriteLine("<br>");
 	
 				sw.WriteLine("<p><b><a href=\"" + HtmlText(listView1.Items[Num].SubItems[6].Text) + "\" >" + HtmlText(listView1.Items[Num].SubItems[1].Text) + "</a></b><br>");
-				sw.WriteLine("<p>" + listView1.Items[Num].SubItems[2].Text + "</p><br>");
+				sw.WriteLine("<p>" + HtmlText(listView1.Items[Num].SubItems[2].Text) + "</p><br>");
 				sw.WriteLine("<span id=LineBlue1><p align=right>Posted : " + HtmlText(listView1.Items[Num].SubItems[4].Text) + "</span></p>");
 				sw.WriteLine(@"<p align=right><font face=Arial size=1><i>Page Created on : " + DateTime.Now + "</font></p></body></html>");
+				sw.Close();
 
                 object url = 0;
                 object o = "";
                 this.WebBrowser1.Navigate(strFilePath, ref url, ref o, ref o, ref o);
-				sw.Close();
 			}
 		}
 
@@ -2386,6 +2386,7 @@ namespace EasyFeed
                     // Move to the first nodes agg or rdf.
                 reader.MoveToContent();
                 xmlDoc.Load(reader);
+                reader.Close();
                 XmlNode root=xmlDoc.FirstChild;
                 XmlNode node = root.FirstChild;
 
@@ -2409,7 +2410,7 @@ namespace EasyFeed
                         {
                             if (node.ChildNodes[i].ChildNodes[LK].LocalName == "title")
                             {                                    //First we check if the title of feed already exists 
-								if (node.ChildNodes[i].ChildNodes[LK].InnerText == listView1.Items[0].SubItems[1].Text)
+								if (listView1.Items.Count > 0 && frmNew.Clean(node.ChildNodes[i].ChildNodes[LK].InnerText) == frmNew.Clean(listView1.Items[0].SubItems[1].Text))
 								{
                                     NewCount = listView2.Items.Count -1;
                                         //remove the feed item which caused the if statement to be true
@@ -2476,9 +2477,8 @@ namespace EasyFeed
 					}
                 }
 
-                    //Remove the last row as this is repeated data
-                NewCount = listView2.Items.Count -1;
-                listView2.Items[NewCount].Remove();
+                    //No old item matched, so every row is a new item
+                NewCount = listView2.Items.Count;
                 reader.Close(); //close stream
 
 					//Destroy the DataSet
@@ -2625,8 +2625,9 @@ namespace EasyFeed
 					EmptyAll();
 				}
 			}
-			catch
+			catch (Exception f)
 			{
+				MessageBox.Show("A error has occured the reason is as follows : \r\n\r\n" + f.Message);
 			}
 		}
         public void EmptyAll()
@@ -2650,11 +2651,11 @@ namespace EasyFeed
 			using (StreamWriter sw = new StreamWriter(strFilePath))
 			{
 				sw.WriteLine("<font face=Arial size=2>No Feed Loaded.</font>");
+				sw.Close();
 				
 				object url = 0;
                 object o = "";
                 this.WebBrowser1.Navigate(strFilePath, ref url, ref o, ref o, ref o);
-				sw.Close();
 			}
 		}
 
@@ -2949,8 +2950,11 @@ namespace EasyFeed
 		{
 			mshtml.IHTMLDocument2 _iDoc = (mshtml.IHTMLDocument2)WebBrowser1.Document;    
 			mshtml.IHTMLElementCollection elements = _iDoc.links; // Locate
-			foreach (mshtml.HTMLAnchorElementClass element in elements)
-			{
+			foreach (object link in elements)
+			{		//the links hold image-map areas too, only anchors are looked at
+				mshtml.HTMLAnchorElementClass element = link as mshtml.HTMLAnchorElementClass;
+				if (element == null)
+					continue;
 				string strElement = element.href;
 				StripURL(strElement);
 			}
@@ -3024,7 +3028,7 @@ namespace EasyFeed
 		private void WebBrowser1_ProgressChange(object sender, AxSHDocVw.DWebBrowserEvents2_ProgressChangeEvent e)
 		{
 			progressBar1.Maximum = e.progressMax;
-			progressBar1.Value = e.progress;
+			progressBar1.Value = Math.Max(e.progress, 0);
 
 			if (WebBrowser1.LocationURL == Application.StartupPath +  @"/Files/Output.htm")
 				return;

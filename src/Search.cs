@@ -57,12 +57,12 @@ namespace EasyFeed
                             
                         if (frm.mnuColorWord.Checked == true)
                         {
-                            string FindWord = frm.listView1.Items[RowCount].SubItems[2].Text.Replace(SearchWord, " <span style=\"background-color: #FFFF00\">" + SearchWord + "</span> ");
+                            string FindWord = Form1.HtmlText(frm.listView1.Items[RowCount].SubItems[2].Text).Replace(Form1.HtmlText(SearchWord), " <span style=\"background-color: #FFFF00\">" + Form1.HtmlText(SearchWord) + "</span> ");
                             Item2.SubItems.Add(FindWord);
                         }
                         else
                         {
-                            Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[2].Text);
+                            Item2.SubItems.Add(Form1.HtmlText(frm.listView1.Items[RowCount].SubItems[2].Text));
                         }
 
                         Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[3].Text);
@@ -101,24 +101,24 @@ namespace EasyFeed
             {
                 outfile2.WriteLine("<html><link href=\"Styles/" + frm.cmbStyle.ControlText + ".css\" type=text/css rel=stylesheet /><body>");
 
-                outfile2.WriteLine("<p align=center><font face=Arial size=2><b>" + frm.lstSearch.Items[Num].SubItems[1].Text + "</b></p>");
+                outfile2.WriteLine("<p align=center><font face=Arial size=2><b>" + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[1].Text) + "</b></p>");
 
                 outfile2.WriteLine("<br>");
 
-                outfile2.WriteLine("<p><b><a href=" + frm.lstSearch.Items[Num].SubItems[7].Text + " >" + frm.lstSearch.Items[Num].SubItems[2].Text + "</a></b><br>");
+                outfile2.WriteLine("<p><b><a href=\"" + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[7].Text) + "\" >" + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[2].Text) + "</a></b><br>");
 
 
                 outfile2.WriteLine("<p>" + frm.lstSearch.Items[Num].SubItems[3].Text + "</p><br>");
 
-                outfile2.WriteLine("<span id=LineBlue1><p align=right>" + "Posted : " + frm.lstSearch.Items[Num].SubItems[5].Text + "</span></p>");
+                outfile2.WriteLine("<span id=LineBlue1><p align=right>" + "Posted : " + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[5].Text) + "</span></p>");
 
                 outfile2.WriteLine("<p align=right><font face=Arial size=1><i>" + "Page Created on : " + System.DateTime.Now + "</font></p>" + "</body></html>");
+
+                outfile2.Close();
 
                 object URLb = (int)0;
                 object emp = "";
                 frm.WebBrowser1.Navigate(Output, ref URLb, ref emp, ref emp, ref emp);
-
-                outfile2.Close();
             }
         }
     }

@@ -116,7 +116,7 @@ namespace EasyFeed
 				{
 					sw.WriteLine("<html><body>");
 					sw.WriteLine("<p><b><a href=\""+Form1.HtmlText(Item.SubItems[6].Text)+"\" >"+Form1.HtmlText(Item.SubItems[1].Text)+"</a></b><br>");
-					sw.WriteLine("<p>"+Item.SubItems[2].Text+"</p><br>");
+					sw.WriteLine("<p>"+Form1.HtmlText(Item.SubItems[2].Text)+"</p><br>");
 					sw.WriteLine("<p align=right>Posted : "+Form1.HtmlText(Item.SubItems[4].Text)+"</p>");
 					sw.WriteLine("</body></html>");
 				}

@@ -196,7 +196,7 @@ namespace EasyFeed
 			}
 
 			// The file is named from the title as in Form1.SaveFile
-			string TitleName=Title.Replace("|","-").Replace("\\","-").Replace(":","-");
+			string TitleName=Title.Replace("|","-").Replace("\\","-").Replace(":","-").Replace("/","-");
 			using(System.IO.StreamWriter FILE=new System.IO.StreamWriter(System.Windows.Forms.Application.StartupPath+"\\Files\\Groups\\"+Group+"\\"+TitleName+".DAT")) {
 				FILE.WriteLine(Feed+"%"+Title+"%"+Description+"%"+Link+"%"+Pub+"%"+Author+"%0%"+Language);
 				FILE.Write(Items.ToString());
@@ -204,8 +204,8 @@ namespace EasyFeed
 		}
 
 		// '%' is the field separator and each record is one line, so '%' and line breaks are
-		// replaced before writing.
-		private static string Clean(string Text)
+		// replaced before writing. Form1 and frmOverview write their feed files through here too.
+		internal static string Clean(string Text)
 		{
 			return Text.Replace("%","&permil; ").Replace("\n"," ").Replace("\r"," ");
 		}

@@ -52,7 +52,8 @@ namespace EasyFeed
 		public string Read="";
 		public string Language="";
 		/// <summary>
-		/// This is set to the index of the last lstNew row just before that row is removed.
+		/// The number of new items: the index of the lstNew row that matched a stored title, just
+		/// before that row is removed, or all the rows when none matched.
 		/// </summary>
 		public int NewCount=0;
 		public int CurrentFeed=-1;
@@ -586,6 +587,7 @@ namespace EasyFeed
 				XRead.XmlResolver=null;
 				XRead.MoveToContent();
 				Data.Load(XRead);
+				XRead.Close();
 			
 
 				//Collect the Xml document
@@ -615,7 +617,7 @@ namespace EasyFeed
 							if(Channel.ChildNodes[r].ChildNodes[rr].LocalName=="title") {
 								
 								// Check if this item is the same as the first news posting
-								if(this.lstOld.Items.Count>0 && Channel.ChildNodes[r].ChildNodes[rr].InnerText==this.lstOld.Items[0].SubItems[1].Text) {
+								if(this.lstOld.Items.Count>0 && frmNew.Clean(Channel.ChildNodes[r].ChildNodes[rr].InnerText)==this.lstOld.Items[0].SubItems[1].Text) {
 									// If so, then we don't want to put an item into the new posting listview,
 								    // simply remove it and close the file and finish off the feed save operation
 									this.NewCount=this.lstNew.Items.Count-1;
@@ -684,8 +686,8 @@ namespace EasyFeed
 					}
 				}
 
-				this.NewCount=this.lstNew.Items.Count-1;
-				this.lstNew.Items[this.NewCount].Remove();
+				// No stored title matched, so every row is a new item
+				this.NewCount=this.lstNew.Items.Count;
 
 				// Close the feed document
 				XRead.Close();
@@ -718,20 +720,20 @@ namespace EasyFeed
 			}
 			using(System.IO.StreamWriter FILE=new System.IO.StreamWriter(Loc)) {
 				FILE.Write(this.Feed+"%");
-				FILE.Write(this.Title+"%");
-				FILE.Write(this.Description+"%");
-				FILE.Write(this.Link+"%");
-				FILE.Write(this.Pub+"%");
-				FILE.Write(this.Author+"%");
+				FILE.Write(frmNew.Clean(this.Title)+"%");
+				FILE.Write(frmNew.Clean(this.Description)+"%");
+				FILE.Write(frmNew.Clean(this.Link)+"%");
+				FILE.Write(frmNew.Clean(this.Pub)+"%");
+				FILE.Write(frmNew.Clean(this.Author)+"%");
 				FILE.Write(this.Read+"%");
-				FILE.WriteLine(this.Language);
+				FILE.WriteLine(frmNew.Clean(this.Language));
 			
 				for(int I=0;I!=this.lstNew.Items.Count;I++) {
 				
 					string TitleNew=this.lstNew.Items[I].SubItems[1].Text;
 					// '%' is the field separator and each record is one line, so '%' and line
 					// breaks are replaced before writing.
-					string TitleNew1=TitleNew.Replace("%","&permil; ");
+					string TitleNew1=frmNew.Clean(TitleNew);
 					FILE.Write(TitleNew1+"%");
 
 					// We do the same of the item, simply we make sure the "%" charactor and line breaks don't crash our new line
@@ -739,9 +741,9 @@ namespace EasyFeed
 					FILE.Write(DescNew3+"%");
 				
 					FILE.Write(this.lstNew.Items[I].SubItems[3].Text+"%");
-					FILE.Write(this.lstNew.Items[I].SubItems[4].Text+"%");
-					FILE.Write(this.lstNew.Items[I].SubItems[5].Text+"%");
-					FILE.Write(this.lstNew.Items[I].SubItems[6].Text+"%");
+					FILE.Write(frmNew.Clean(this.lstNew.Items[I].SubItems[4].Text)+"%");
+					FILE.Write(frmNew.Clean(this.lstNew.Items[I].SubItems[5].Text)+"%");
+					FILE.Write(frmNew.Clean(this.lstNew.Items[I].SubItems[6].Text)+"%");
 					FILE.WriteLine(this.lstNew.Items[I].SubItems[7].Text);
 				}
 

@@ -118,7 +118,7 @@ namespace AxSHDocVw
 			}
 		}
 
-		// The load starts once the caller has returned (the callers close the file after Navigate);
+		// The load starts once the caller has returned, as the real control loads after Navigate;
 		// a local file is read then, a web address is fetched on another thread.
 		private void Load(string URL)
 		{

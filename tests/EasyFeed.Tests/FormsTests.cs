@@ -23,7 +23,7 @@ namespace EasyFeed.Tests
 		{
 			Run(() =>
 			{
-				string feed = Serve("/news.rss", Rss("News: Today|Now", "Late 50% news", "Early"));
+				string feed = Serve("/news.rss", Rss("News: Today|Now/Then", "Late 50% news", "Early"));
 				Click("File", "New ...", "Add Feed");
 				frmNew f = Wait<frmNew>();
 				Ui(() => f.txtFeed.Text = "http://");
@@ -36,14 +36,17 @@ namespace EasyFeed.Tests
 
 				Ui(() => f.txtFeed.Text = feed);
 				Click<frmNew>("cmdAdd");
-				string[] lines = File.ReadAllLines(Path.Combine(General, "News- Today-Now.DAT"));
-				Assert.Equal(feed + "%News: Today|Now%About News: Today|Now%http://127.0.0.1/%%%0%en", lines[0]);
+				string[] lines = File.ReadAllLines(Path.Combine(General, "News- Today-Now-Then.DAT"));
+				Assert.Equal(feed + "%News: Today|Now/Then%About News: Today|Now/Then%http://127.0.0.1/%%%0%en", lines[0]);
 				Assert.Equal(new[] { "Late 50&permil;  news", "Early" }, lines.Skip(1).Select(l => l.Split('%')[0]));
 				Assert.All(lines.Skip(1), l => Assert.EndsWith("%0", l));
 				Assert.Equal(7, lines[1].Split('%').Length);
 
-				Open("News- Today-Now");
+				Open("News- Today-Now-Then");
 				Assert.Equal(new[] { "Late 50&permil;  news", "Early" }, Titles());
+				Pick(frm.listView1, 1);
+				Assert.EndsWith("%1", File.ReadAllLines(Path.Combine(General, "News- Today-Now-Then.DAT"))[2]);
+				Assert.Equal(new[] { "Daily.DAT", "News- Today-Now-Then.DAT" }, Feeds("General"));
 			});
 		}
 

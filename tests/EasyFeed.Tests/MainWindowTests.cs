@@ -51,11 +51,15 @@ namespace EasyFeed.Tests
 		{
 			Run(() =>
 			{
+				File.AppendAllText(Path.Combine(General, "Daily.DAT"), "Marked%Text in <b>bold</b>%01/01/2024 00:00:00%Mon, 01 Jan 2024%%http://127.0.0.1/Marked%0\r\n");
 				Open("Daily");
-				Assert.Equal(new[] { "Second", "First" }, Titles());
+				Assert.Equal(new[] { "Second", "First", "Marked" }, Titles());
 				Assert.Contains("Item Links</b>", Output);
 				Assert.Contains("Text of First", Output);
 				Assert.Contains("Styles/Blue.css", Output);
+				Assert.Contains("<p>Text in &lt;b&gt;bold&lt;/b&gt;</p>", Output);
+				Pick(frm.listView1, 2);
+				Assert.Contains("<p>Text in &lt;b&gt;bold&lt;/b&gt;</p>", Output);
 			});
 		}
 
@@ -160,7 +164,7 @@ namespace EasyFeed.Tests
 		{
 			Run(() =>
 			{
-				Serve("/daily.rss", Rss("Daily", "Third", "Second", "First"));
+				Serve("/daily.rss", Rss("Daily", "Third 50%", "Second", "First").Replace("About Daily", "About\n50% Daily"));
 				Open("Daily");
 				Click("mnuReSearch");
 				Ui(() => frm.cmbSearch.ControlText = "Third");
@@ -168,14 +172,25 @@ namespace EasyFeed.Tests
 				Click("Update 1 Feed");
 				Assert.Contains("has been found in 1 feed items", Answer());
 				Assert.Contains("There are 1 new feed items", Answer());
-				Assert.Equal(new[] { "Third", "Second", "First" }, Titles());
+				Assert.Equal(new[] { "Third 50%", "Second", "First" }, Titles());
 				Assert.Equal(4, Ui(() => frm.listView1.Items[0].ImageIndex));
-				Assert.StartsWith("Third%Text of Third%", File.ReadAllLines(Path.Combine(General, "Daily.DAT"))[1]);
+				string[] lines = File.ReadAllLines(Path.Combine(General, "Daily.DAT"));
+				Assert.Equal(new[] { "Daily", "About 50&permil;  Daily" }, lines[0].Split('%').Skip(1).Take(2));
+				Assert.StartsWith("Third 50&permil; %Text of Third 50&permil; %", lines[1]);
+				Assert.EndsWith("%http://127.0.0.1/Third-50&permil; %0", lines[1]);
 				Assert.Equal(1, Ui(() => frm.lstSearch.Items.Count));
 
+				Open("Daily");
 				Click("Tools", "Update Active Feed");
 				Assert.Contains("has been found in 1 feed items", Answer());
 				Assert.Equal(3, Titles().Length);
+
+				Dat("General", Serve("/empty.rss", Rss("Empty", "New one", "New two")), "Empty");
+				Open("Empty");
+				Click("Update 1 Feed");
+				Assert.Equal("No feed items have matched your search.", Answer());
+				Assert.Contains("There are 2 new feed items", Answer());
+				Assert.Equal(new[] { "New one", "New two" }, Titles());
 			});
 		}
 
@@ -310,16 +325,27 @@ namespace EasyFeed.Tests
 		{
 			Run(() =>
 			{
-				string feed = Serve("/live.rss", Rss("Live", "Third", "Second", "First"));
+				string feed = Serve("/live.rss", Rss("Live", "Third\n50%", "Second", "First").Replace("About Live", "About\n50% Live"));
 				Dat("General", feed, "Live", "Second", "First");
-				Click("File", "Feeds Update Overview");
-				Click<frmOverview>("cmdStart");
-				Assert.Contains("Feeds overview has completed", Answer());
-				frmOverview f = Wait<frmOverview>();
-				ListViewItem[] rows = Ui(() => f.lstProcess.Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToArray());
-				Assert.Equal(new[] { "0 Feeds", "1 Feeds" }, rows.Select(r => Ui(() => r.Text)));
-				Assert.Equal(System.Drawing.Color.Blue, Ui(() => rows[1].ForeColor));
-				Assert.StartsWith("Third%", File.ReadAllLines(Path.Combine(General, "Live.DAT"))[1]);
+				Dat("General", Serve("/fresh.rss", Rss("Fresh", "New one", "New two")), "Fresh", "Old");
+				Dat("General", Serve("/none.rss", Rss("None")), "None");
+				for (int run = 0; run != 2; run++)
+				{
+					Click("File", "Feeds Update Overview");
+					Click<frmOverview>("cmdStart");
+					Assert.Contains("Feeds overview has completed", Answer());
+					frmOverview f = Wait<frmOverview>();
+					ListViewItem[] rows = Ui(() => f.lstProcess.Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToArray());
+					Assert.Equal(run == 0 ? new[] { "0 Feeds", "2 Feeds", "1 Feeds", "0 Feeds" } : new[] { "0 Feeds", "0 Feeds", "0 Feeds", "0 Feeds" }, rows.Select(r => Ui(() => r.Text)));
+					if (run == 0)
+						Assert.Equal(System.Drawing.Color.Blue, Ui(() => rows[2].ForeColor));
+					Ui(() => f.Close());
+				}
+				string[] lines = File.ReadAllLines(Path.Combine(General, "Live.DAT"));
+				Assert.Equal(new[] { "Live", "About 50&permil;  Live" }, lines[0].Split('%').Skip(1).Take(2));
+				Assert.Equal(new[] { "Third 50&permil; ", "Second", "First" }, lines.Skip(1).Select(l => l.Split('%')[0]));
+				Assert.EndsWith("%http://127.0.0.1/Third 50&permil; %0", lines[1]);
+				Assert.Equal(new[] { "New one", "New two", "Old" }, File.ReadAllLines(Path.Combine(General, "Fresh.DAT")).Skip(1).Select(l => l.Split('%')[0]));
 			});
 		}
 	}
