@@ -2001,12 +2001,7 @@ namespace EasyFeed
 
         public void SaveFile()
 		{
-			string TitleConv;
-			TitleConv = frmNew.Clean(Title).Replace("|","-");
-			string TitleConv2;
-			TitleConv2 = TitleConv.Replace(@"\","-");
-			string TitleName;	
-			TitleName = TitleConv2.Replace(":","-").Replace("/","-");
+			string TitleName = frmNew.Clean(Title).Replace("|","-").Replace(@"\","-").Replace(":","-").Replace("/","-");
 
 			string strFilePath = Application.StartupPath + @"\Files\Groups\" + cmbGroup.ControlText + @"\" + TitleName + ".DAT";
             if (File.Exists(strFilePath))
@@ -2025,22 +2020,8 @@ namespace EasyFeed
 
 				for(int i=0; i != listView1.Items.Count; i++)
 				{
-					string strTitleConv;
-                    string strDescriptionConv;
-
-					strTitleConv = listView1.Items[i].SubItems[1].Text;
-                    strDescriptionConv = frmNew.Clean(strTitleConv);
-					sw.Write(strDescriptionConv + "%");
-
-					strTitleConv = listView1.Items[i].SubItems[2].Text;
-                    strDescriptionConv = strTitleConv.Replace("%","&permil; ");
-
-					string strDescriptionConvNewLine;
-					strDescriptionConvNewLine = strDescriptionConv.Replace("\n"," ");
-
-					string strDescriptionTidy;
-					strDescriptionTidy = strDescriptionConvNewLine.Replace("\r"," ");
-                    sw.Write(strDescriptionTidy + "%");
+					sw.Write(frmNew.Clean(listView1.Items[i].SubItems[1].Text) + "%");
+                    sw.Write(frmNew.Clean(listView1.Items[i].SubItems[2].Text) + "%");
 
 					sw.Write(listView1.Items[i].SubItems[3].Text + "%");
 					sw.Write(frmNew.Clean(listView1.Items[i].SubItems[4].Text) + "%");
@@ -2052,7 +2033,7 @@ namespace EasyFeed
 			}
 			finally 
 			{
-				if (sw != null) ((IDisposable)sw).Dispose();
+				if (sw != null) sw.Dispose();
 			}
 		}
 
@@ -2087,9 +2068,9 @@ namespace EasyFeed
 					sw.WriteLine(@"<p align=right><font face=Arial size=1><i>Page Created on : " + DateTime.Now + "</div></body></html>");
 				sw.Close();
 
-                object url = 0;
+                object flags = 0;
                 object o = "";
-                this.WebBrowser1.Navigate(strFilePath, ref url, ref o, ref o, ref o);
+                this.WebBrowser1.Navigate(strFilePath, ref flags, ref o, ref o, ref o);
 			}
 		}
 
@@ -2111,9 +2092,9 @@ namespace EasyFeed
 				sw.WriteLine(@"<p align=right><font face=Arial size=1><i>Page Created on : " + DateTime.Now + "</font></p></body></html>");
 				sw.Close();
 
-                object url = 0;
+                object flags = 0;
                 object o = "";
-                this.WebBrowser1.Navigate(strFilePath, ref url, ref o, ref o, ref o);
+                this.WebBrowser1.Navigate(strFilePath, ref flags, ref o, ref o, ref o);
 			}
 		}
 
@@ -2441,8 +2422,7 @@ namespace EasyFeed
 							{
                                 item.SubItems[6].Text = node.ChildNodes[i].ChildNodes[LK].InnerText;
 							}
-							string DateNow = System.Convert.ToString(DateTime.Now);
-							item.SubItems[3].Text = System.Convert.ToString(DateNow);
+							item.SubItems[3].Text = System.Convert.ToString(DateTime.Now);
 							item.SubItems[7].Text = "0";
                         }
                     }
@@ -2653,9 +2633,9 @@ namespace EasyFeed
 				sw.WriteLine("<font face=Arial size=2>No Feed Loaded.</font>");
 				sw.Close();
 				
-				object url = 0;
+				object flags = 0;
                 object o = "";
-                this.WebBrowser1.Navigate(strFilePath, ref url, ref o, ref o, ref o);
+                this.WebBrowser1.Navigate(strFilePath, ref flags, ref o, ref o, ref o);
 			}
 		}
 
@@ -2955,16 +2935,15 @@ namespace EasyFeed
 				mshtml.HTMLAnchorElementClass element = link as mshtml.HTMLAnchorElementClass;
 				if (element == null)
 					continue;
-				string strElement = element.href;
-				StripURL(strElement);
+				StripURL(element.href);
 			}
 		}
 
         public void StripURL(string URL)
 		{
 			//remove the txt befor the .xml or .rss
-			string B4 = URL.Remove(0,URL.Length -4);
-			if (B4 == ".xml" || B4 == ".rss")
+			string Ending = URL.Remove(0,URL.Length -4);
+			if (Ending == ".xml" || Ending == ".rss")
 			{
 				listView3.Items.Add(URL, 8);
 				labelItem1.Text = System.Convert.ToString(listView3.Items.Count) + " Links Found";
@@ -3103,17 +3082,14 @@ namespace EasyFeed
 		private bool IsPrinterEnabled()
 		{
 			int intStatus = (int)WebBrowser1.QueryStatusWB(SHDocVw.OLECMDID.OLECMDID_PRINT);
-			bool PrintReady = ((intStatus & (int)SHDocVw.OLECMDF.OLECMDF_ENABLED) != 0);
-			return PrintReady;
+			return (intStatus & (int)SHDocVw.OLECMDF.OLECMDF_ENABLED) != 0;
 		}
 
 		private void PrintPage()
 		{
-			object nullobject = "";
-			SHDocVw.OLECMDID OlePrint = SHDocVw.OLECMDID.OLECMDID_PRINT;
-			SHDocVw.OLECMDEXECOPT Exec = SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER;
+			object o = "";
 			if (!IsPrinterEnabled()) return;
-			WebBrowser1.ExecWB(OlePrint, Exec, ref nullobject, ref nullobject);
+			WebBrowser1.ExecWB(SHDocVw.OLECMDID.OLECMDID_PRINT, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_PROMPTUSER, ref o, ref o);
 		}
 
 		private void mnuRestoreFeed_Activate(object sender, System.EventArgs e)
