@@ -3,8 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 
 
-#pragma warning disable 465
-
 namespace EasyFeed
 {
     public class Search
@@ -32,11 +30,11 @@ namespace EasyFeed
                 frm.lstSearch.Items.Clear();
 
                 Int32 RowCount = 0;
-                Int32 FeedItemsFound;
-                FeedItemsFound = frm.listView1.Items.Count;
+                Int32 FeedItemCount;
+                FeedItemCount = frm.listView1.Items.Count;
                 string SearchWord = frm.cmbSearch.ControlText;
                 
-                for (RowCount = 0; RowCount != FeedItemsFound; RowCount++)
+                for (RowCount = 0; RowCount != FeedItemCount; RowCount++)
                 {
                     Int32 TitleMatch = -1;
                     string TitleSearchText;
@@ -51,26 +49,26 @@ namespace EasyFeed
               
                     if (SearchWordFound != -1 || TitleMatch != -1)
                     {
-                        ListViewItem Item2 = frm.lstSearch.Items.Add("", 0);
-                        Item2.SubItems.Add(frm.Title);
-                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[1].Text);
+                        ListViewItem ResultItem = frm.lstSearch.Items.Add("", 0);
+                        ResultItem.SubItems.Add(frm.Title);
+                        ResultItem.SubItems.Add(frm.listView1.Items[RowCount].SubItems[1].Text);
                             
                         if (frm.mnuColorWord.Checked == true)
                         {
-                            string FindWord = Form1.HtmlText(frm.listView1.Items[RowCount].SubItems[2].Text).Replace(Form1.HtmlText(SearchWord), " <span style=\"background-color: #FFFF00\">" + Form1.HtmlText(SearchWord) + "</span> ");
-                            Item2.SubItems.Add(FindWord);
+                            string ColoredDescription = Form1.HtmlText(frm.listView1.Items[RowCount].SubItems[2].Text).Replace(Form1.HtmlText(SearchWord), " <span style=\"background-color: #FFFF00\">" + Form1.HtmlText(SearchWord) + "</span> ");
+                            ResultItem.SubItems.Add(ColoredDescription);
                         }
                         else
                         {
-                            Item2.SubItems.Add(Form1.HtmlText(frm.listView1.Items[RowCount].SubItems[2].Text));
+                            ResultItem.SubItems.Add(Form1.HtmlText(frm.listView1.Items[RowCount].SubItems[2].Text));
                         }
 
-                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[3].Text);
-                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[4].Text);
-                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[5].Text);
-                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[6].Text);
-                        Item2.SubItems.Add(frm.listView1.Items[RowCount].SubItems[7].Text);
-                        Item2.SubItems.Add(frm.Link);
+                        ResultItem.SubItems.Add(frm.listView1.Items[RowCount].SubItems[3].Text);
+                        ResultItem.SubItems.Add(frm.listView1.Items[RowCount].SubItems[4].Text);
+                        ResultItem.SubItems.Add(frm.listView1.Items[RowCount].SubItems[5].Text);
+                        ResultItem.SubItems.Add(frm.listView1.Items[RowCount].SubItems[6].Text);
+                        ResultItem.SubItems.Add(frm.listView1.Items[RowCount].SubItems[7].Text);
+                        ResultItem.SubItems.Add(frm.Link);
                     }
                 }//For Loop
 
@@ -97,28 +95,28 @@ namespace EasyFeed
                 File.Delete(Output);
             }
 
-            using (StreamWriter outfile2 = new StreamWriter(Output))
+            using (StreamWriter outfile = new StreamWriter(Output))
             {
-                outfile2.WriteLine("<html><link href=\"Styles/" + frm.cmbStyle.ControlText + ".css\" type=text/css rel=stylesheet /><body>");
+                outfile.WriteLine("<html><link href=\"Styles/" + frm.cmbStyle.ControlText + ".css\" type=text/css rel=stylesheet /><body>");
 
-                outfile2.WriteLine("<p align=center><font face=Arial size=2><b>" + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[1].Text) + "</b></p>");
+                outfile.WriteLine("<p align=center><font face=Arial size=2><b>" + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[1].Text) + "</b></p>");
 
-                outfile2.WriteLine("<br>");
+                outfile.WriteLine("<br>");
 
-                outfile2.WriteLine("<p><b><a href=\"" + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[7].Text) + "\" >" + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[2].Text) + "</a></b><br>");
+                outfile.WriteLine("<p><b><a href=\"" + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[7].Text) + "\" >" + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[2].Text) + "</a></b><br>");
 
 
-                outfile2.WriteLine("<p>" + frm.lstSearch.Items[Num].SubItems[3].Text + "</p><br>");
+                outfile.WriteLine("<p>" + frm.lstSearch.Items[Num].SubItems[3].Text + "</p><br>");
 
-                outfile2.WriteLine("<span id=LineBlue1><p align=right>" + "Posted : " + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[5].Text) + "</span></p>");
+                outfile.WriteLine("<span id=LineBlue1><p align=right>" + "Posted : " + Form1.HtmlText(frm.lstSearch.Items[Num].SubItems[5].Text) + "</span></p>");
 
-                outfile2.WriteLine("<p align=right><font face=Arial size=1><i>" + "Page Created on : " + System.DateTime.Now + "</font></p>" + "</body></html>");
+                outfile.WriteLine("<p align=right><font face=Arial size=1><i>" + "Page Created on : " + System.DateTime.Now + "</font></p>" + "</body></html>");
 
-                outfile2.Close();
+                outfile.Close();
 
-                object URLb = (int)0;
-                object emp = "";
-                frm.WebBrowser1.Navigate(Output, ref URLb, ref emp, ref emp, ref emp);
+                object Flags = 0;
+                object o = "";
+                frm.WebBrowser1.Navigate(Output, ref Flags, ref o, ref o, ref o);
             }
         }
     }
