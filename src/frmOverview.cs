@@ -447,7 +447,7 @@ namespace EasyFeed
 			// Get the items in the data files folder
 			System.IO.DirectoryInfo f = new System.IO.DirectoryInfo(System.Windows.Forms.Application.StartupPath +"\\Files\\Groups\\"+cmbGroup.Text);
 			string Title;
-			System.Windows.Forms.ListViewItem Items;
+			System.Windows.Forms.ListViewItem Item;
 			foreach (System.IO.FileInfo d in f.GetFiles("*.*")) 
 			{
 				// If found, add the data file into the list
@@ -455,12 +455,12 @@ namespace EasyFeed
 				// Setup the title
 				Title = d.Name.Remove(d.Name.Length-4,4);
 				// Add the Items to the list
-				Items = this.lstProcess.Items.Add("");
+				Item = this.lstProcess.Items.Add("");
 				// Column order must match the column 4 lookups in StartNow and SaveToFile.
-				Items.SubItems.Add(Title);
-				Items.SubItems.Add("");
-				Items.SubItems.Add(this.cmbGroup.Text);
-				Items.SubItems.Add(d.FullName);
+				Item.SubItems.Add(Title);
+				Item.SubItems.Add("");
+				Item.SubItems.Add(this.cmbGroup.Text);
+				Item.SubItems.Add(d.FullName);
 			}
 
 			// Setup the progress bar to the amount of data files
@@ -527,13 +527,13 @@ namespace EasyFeed
 				// First load each item in the listview
 				// Assign the text to the right values
 				using(System.IO.StreamReader FILE=new System.IO.StreamReader(Location)) {
-					string D="";int i=0;
+					string Line="";int i=0;
 					string []stringArray;
-					while((D=FILE.ReadLine())!=null) {
+					while((Line=FILE.ReadLine())!=null) {
 							
 						// Each later line is one stored item with seven fields: title,
 						// description, received, published, author, link and read flag.
-						stringArray = D.Split('%');
+						stringArray = Line.Split('%');
 						// The first line of a data file is the feed header, with eight
 						// '%'-separated fields. A line with fewer fields throws here and ends up
 						// in Start's catch.
@@ -652,7 +652,7 @@ namespace EasyFeed
 							// The received time is the moment this feed is processed, not a value
 							// from the feed. It is written again for every child node, so it ends
 							// as the time of the item's last node.
-							string ArrivalTimeT=System.Convert.ToString(System.DateTime.Now);NewsItem.SubItems[3].Text=System.Convert.ToString(ArrivalTimeT);
+							NewsItem.SubItems[3].Text=System.Convert.ToString(System.DateTime.Now);
 							// New items are stored with a read flag of "0".
 							NewsItem.SubItems[7].Text="0";						
 						}
@@ -730,15 +730,12 @@ namespace EasyFeed
 			
 				for(int I=0;I!=this.lstNew.Items.Count;I++) {
 				
-					string TitleNew=this.lstNew.Items[I].SubItems[1].Text;
 					// '%' is the field separator and each record is one line, so '%' and line
 					// breaks are replaced before writing.
-					string TitleNew1=frmNew.Clean(TitleNew);
-					FILE.Write(TitleNew1+"%");
+					FILE.Write(frmNew.Clean(this.lstNew.Items[I].SubItems[1].Text)+"%");
 
 					// We do the same of the item, simply we make sure the "%" charactor and line breaks don't crash our new line
-					string DescNew=this.lstNew.Items[I].SubItems[2].Text;string DescNew1=DescNew.Replace("%","&permil; ");string DescNew2=DescNew1.Replace("\n"," ");string DescNew3=DescNew2.Replace("\r"," ");
-					FILE.Write(DescNew3+"%");
+					FILE.Write(frmNew.Clean(this.lstNew.Items[I].SubItems[2].Text)+"%");
 				
 					FILE.Write(this.lstNew.Items[I].SubItems[3].Text+"%");
 					FILE.Write(frmNew.Clean(this.lstNew.Items[I].SubItems[4].Text)+"%");
@@ -750,13 +747,10 @@ namespace EasyFeed
 				// Add the old data back in
 				for(int I=0;I!=this.lstOld.Items.Count;I++) {
 				
-					string TitleOld=this.lstOld.Items[I].SubItems[1].Text;
-					string TitleOld1=TitleOld.Replace("%","&permil; ");
-					FILE.Write(TitleOld1+"%");
+					FILE.Write(this.lstOld.Items[I].SubItems[1].Text.Replace("%","&permil; ")+"%");
 
 					// We do the same of the item, simply we make sure the "%" charactor and line breaks don't crash our new line
-					string DescOld=this.lstOld.Items[I].SubItems[2].Text;string DescOld1=DescOld.Replace("%","&permil; ");string DescOld2=DescOld1.Replace("\n"," ");string DescOld3=DescOld2.Replace("\r"," ");
-					FILE.Write(DescOld3+"%");
+					FILE.Write(frmNew.Clean(this.lstOld.Items[I].SubItems[2].Text)+"%");
 				
 					FILE.Write(this.lstOld.Items[I].SubItems[3].Text+"%");
 					FILE.Write(this.lstOld.Items[I].SubItems[4].Text+"%");
