@@ -111,7 +111,7 @@ namespace EasyFeed
 			if(Dialog.ShowDialog()==System.Windows.Forms.DialogResult.OK)
 			{
 				// The same lines Form1.SaveOne shows for the item: the title linked to the
-				// item's link, the description (which is html already) and the posted date
+				// item's link, the description and the posted date
 				using(System.IO.StreamWriter sw=new System.IO.StreamWriter(Dialog.FileName))
 				{
 					sw.WriteLine("<html><body>");
