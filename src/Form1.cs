@@ -216,7 +216,6 @@ namespace EasyFeed
 
                 treeView1.Nodes.Add (cmbGroup.ControlText);
                 treeView1.Nodes[1].ImageIndex = 2;
-                treeView1.Nodes[1].ImageIndex = 2;
                 treeView1.Nodes[1].SelectedImageIndex = 2;
                 treeView1.Nodes[1].Tag ="Main";
 
@@ -2219,19 +2218,19 @@ namespace EasyFeed
 							else
 								Checked = 0;
 
-                            ListViewItem lSubItem;
-                            lSubItem = listView1.Items.Add("",Checked);
-                            lSubItem.SubItems.Add(strLine[0]);
-                            lSubItem.SubItems.Add(strLine[1]);
-                            lSubItem.SubItems.Add(strLine[2]);
-                            lSubItem.SubItems.Add(strLine[3]);
-                            lSubItem.SubItems.Add(strLine[4]);
-                            lSubItem.SubItems.Add(strLine[5]);
-                            lSubItem.SubItems.Add(strLine[6]);
+                            ListViewItem item;
+                            item = listView1.Items.Add("",Checked);
+                            item.SubItems.Add(strLine[0]);
+                            item.SubItems.Add(strLine[1]);
+                            item.SubItems.Add(strLine[2]);
+                            item.SubItems.Add(strLine[3]);
+                            item.SubItems.Add(strLine[4]);
+                            item.SubItems.Add(strLine[5]);
+                            item.SubItems.Add(strLine[6]);
                                 //Disable UseItemStyleForSubItems
-                            lSubItem.UseItemStyleForSubItems = false;
-                            lSubItem.SubItems[2].ForeColor = Color.FromArgb(0,0,255);
-                            lSubItem.SubItems[1].Font = new Font(this.Font, FontStyle.Bold);
+                            item.UseItemStyleForSubItems = false;
+                            item.SubItems[2].ForeColor = Color.FromArgb(0,0,255);
+                            item.SubItems[1].Font = new Font(this.Font, FontStyle.Bold);
 						}
 						Num ++;
 					}
@@ -2538,18 +2537,18 @@ namespace EasyFeed
 			if (NewCount != 0)
 			{		//we have to create a new instance of the settings form, so that the settings can be accessed at any time with no error.
 				//get the save value and check it for new, and if so read it. 
-				frmOptions acc = new frmOptions();
-				if (acc.chkNewMessageBox.Checked)
+				frmOptions Options = new frmOptions();
+				if (Options.chkNewMessageBox.Checked)
 				{
 					MessageBox.Show("There are " + System.Convert.ToString(NewCount) + " new feed items in Feed :\r\n\r\n" + Title + "\r\n" + Feed, "New Items :", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
-				if (acc.chkNewSound.Checked)
+				if (Options.chkNewSound.Checked)
 				{			
-					string strFilePathStart = Application.StartupPath + @"\Files\Sounds\" + "New.WAV";
-					WAVSounds Start = new WAVSounds();
-					Start.Play(strFilePathStart, Start.SND_ASYNC);
+					string strFilePath = Application.StartupPath + @"\Files\Sounds\" + "New.WAV";
+					WAVSounds Sound = new WAVSounds();
+					Sound.Play(strFilePath, Sound.SND_ASYNC);
 				}
-				acc.Close();	
+				Options.Close();	
 			}
 			
 		}
@@ -2882,13 +2881,13 @@ namespace EasyFeed
             if (this.WindowState == System.Windows.Forms.FormWindowState.Minimized)
 			{
 				//Get setting and see if we have to minimize to tray or not
-				frmOptions acc = new frmOptions();
-				if (acc.chkMinimize.Checked)
+				frmOptions Options = new frmOptions();
+				if (Options.chkMinimize.Checked)
 				{
 					nIcon.Visible = true;
 					this.Hide();
 				}	
-				acc.Close();
+				Options.Close();
 			}
 		}
 
@@ -3122,9 +3121,9 @@ namespace EasyFeed
 			MsgDelete = MessageBox.Show("Are you sure you want to empty the 'Trash Can' (Deleted Feeds)?", "Empty Trash :", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			if (MsgDelete == DialogResult.Yes)
 			{
-				string strFilePathStart = Application.StartupPath + @"\Files\Trash\";
-				Directory.Delete(strFilePathStart, true);
-				Directory.CreateDirectory(strFilePathStart);
+				string strFilePath = Application.StartupPath + @"\Files\Trash\";
+				Directory.Delete(strFilePath, true);
+				Directory.CreateDirectory(strFilePath);
 				LoadFiles();
 				MessageBox.Show("Trash can cleared.", "Empty :", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
